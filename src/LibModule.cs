@@ -951,7 +951,7 @@ namespace WinSys
 
             a = Strings.InStr(XtubeAccount, "(");
 
-            XGmail = Strings.Mid(XtubeAccount, a, Strings.InStr(XtubeAccount, ")"));
+            XGmail = Strings.Mid(XtubeAccount, a, Strings.InStr(XtubeAccount, ")") - a);
             XGmail = Strings.Replace(XGmail, "(", "", 1, -1, CompareMethod.Binary);
             XGmail = Strings.Trim(Strings.Replace(XGmail, ")", "", 1, -1, CompareMethod.Binary));
 
