@@ -14,7 +14,7 @@ import struct
 import sys
 
 PACKET_SIZE = 4096
-DONE_MORE, DONE_ERROR, DONE_COUNT, DONE_ATTN = 0x01, 0x02, 0x10, 0x20
+DONE_ERROR, DONE_COUNT, DONE_ATTN = 0x02, 0x10, 0x20
 COLLATION = bytes([0x09, 0x04, 0xD0, 0x00, 0x34])
 
 
@@ -95,12 +95,12 @@ class Connection(socketserver.BaseRequestHandler):
             data += chunk
         return data
 
-    def send(self, payload, packet_type=0x04):
+    def send(self, payload):
         step = PACKET_SIZE - 8
         chunks = [payload[i:i + step] for i in range(0, len(payload), step)] or [b""]
         for number, chunk in enumerate(chunks, 1):
             status = 0x01 if number == len(chunks) else 0x00
-            header = struct.pack(">BBHHBB", packet_type, status, len(chunk) + 8, 0, number % 256, 0)
+            header = struct.pack(">BBHHBB", 0x04, status, len(chunk) + 8, 0, number % 256, 0)
             self.request.sendall(header + chunk)
 
     def handle(self):
