@@ -88,7 +88,9 @@ namespace WinSys
             }
             catch (Exception ex)
             {
-
+                fs.Close();
+                _FtpWebRequest.Abort();
+                throw;
             }
 
         }
@@ -99,17 +101,19 @@ namespace WinSys
         /// </summary>
         public static void DownloadFile(string localFile, string downloadUrl)
         {
+            HttpWebResponse response = null;
+            StreamWriter writerFile = null;
             try
             {
                 //Bắt đầu kết nối đến webserver để download tài nguyên nằm tại downloadUrl xuống chương trình. (Do webservice phải trả dữ liệu về) 
                 HttpWebRequest request = (HttpWebRequest)WebRequest.Create(downloadUrl);
                 request.Method = "GET";
-                HttpWebResponse response = (HttpWebResponse)request.GetResponse();
+                response = (HttpWebResponse)request.GetResponse();
                 //Mở 1 bộ đệm để nhận dữ liệu từ webservice truyền về 
                 Stream webStream = response.GetResponseStream();
                 StreamReader readerWeb = new StreamReader(webStream);
                 //Mở 1 Writer để tạo file trên đĩa. 
-                StreamWriter writerFile = new StreamWriter(localFile);
+                writerFile = new StreamWriter(localFile);
                 string content;
                 //Bắt đầu đọc dữ liệu tại readerWeb và ghi ra đĩa bằng writerFile 
                 for (content = readerWeb.ReadLine(); content != null;
@@ -121,6 +125,9 @@ namespace WinSys
             }
             catch (Exception ex)
             {
+                if (writerFile != null) writerFile.Close();
+                if (response != null) response.Close();
+                throw;
             }
         }
 
@@ -217,6 +224,7 @@ namespace WinSys
             {
                 flag = false;
             }
+            m_Connection.Close();
             return flag;
 
         }
@@ -245,6 +253,7 @@ namespace WinSys
                 }
                 catch (Exception ex)
                 {
+                    m_Connection.Close();
                     return null;
                 }
 
@@ -837,6 +846,7 @@ namespace WinSys
                 }
 
                 mydatareader.Close();
+                m_Connection.Close();
                 global::WinSys.My.MyProject.Forms.WinSys.TimerConnect.Enabled = false;
 
                 global::WinSys.My.MyProject.Forms.WinSys.Timer1.Enabled = true;
@@ -912,7 +922,7 @@ namespace WinSys
 
             a = Strings.InStr(XtubeAccount, "[");
 
-            XGmail = Strings.Mid(XtubeAccount, a, Strings.InStr(XtubeAccount, "]"));
+            XGmail = Strings.Mid(XtubeAccount, a, Strings.InStr(XtubeAccount, "]") - a);
             XGmail = Strings.Replace(XGmail, "[", "", 1, -1, CompareMethod.Binary);
             XGmail = Strings.Trim(Strings.Replace(XGmail, "]", "", 1, -1, CompareMethod.Binary));
 

@@ -30,8 +30,10 @@ public class DatabaseTests
     public void IsExistRecordTellsWhetherARowMatches()
     {
         LibModule.RunActSQL("INSERT INTO JALVOROLang (LangID, EN) VALUES (8, 'eight')");
-        Assert.Equal(true, LibModule.isExistRecord("SELECT * FROM JALVOROLang WHERE LangID = 8"));
+        // one pooled connection: each call must give it back for the next
+        MyProject.Forms.WinSys.server_connect = StandIn + ";Max Pool Size=1;Connect Timeout=3";
         Assert.Equal(false, LibModule.isExistRecord("SELECT * FROM JALVOROLang WHERE LangID = 9"));
+        Assert.Equal(true, LibModule.isExistRecord("SELECT * FROM JALVOROLang WHERE LangID = 8"));
     }
 
     [Fact]
@@ -53,6 +55,7 @@ public class DatabaseTests
         form.Timer1.Enabled = false;
         form.TimerConnect.Enabled = true;
         form.setTimeConnect = 600;
+        form.server_connect = StandIn + ";Max Pool Size=1;Connect Timeout=3";
 
         form.Lang = "VI";
         Assert.Equal("Xin chào", LibModule.MessageLang(1));

@@ -64,6 +64,7 @@ public class WebAndFtpTests
         LibModule.DownloadFile(local, "http://mirror2.example/notes.txt");
 
         Assert.Equal(lines, File.ReadAllLines(local));
+        Assert.Throws<WebException>(() => LibModule.DownloadFile(local, "http://mirror2.example/missing.txt"));
         File.Delete(local);
     }
 
@@ -79,6 +80,7 @@ public class WebAndFtpTests
 
         var client = new WebClient { Credentials = new NetworkCredential("winsys", "test") };
         Assert.Equal(data, client.DownloadData("ftp://127.0.0.1:2121/upload.bin"));
+        Assert.Throws<WebException>(() => LibModule.UploadFile(local, "ftp://127.0.0.1:2121/other.bin", "winsys", "wrong"));
         File.Delete(local);
     }
 }
