@@ -8,6 +8,8 @@ using Xunit;
 public class DatabaseTests
 {
     const string StandIn = "Server=127.0.0.1,14330;Database=WinSys;User Id=sa;Password=test";
+    // one pooled connection: each call must give it back for the next
+    const string OnePooledConnection = StandIn + ";Max Pool Size=1;Connect Timeout=3";
 
     public DatabaseTests()
     {
@@ -30,8 +32,7 @@ public class DatabaseTests
     public void IsExistRecordTellsWhetherARowMatches()
     {
         LibModule.RunActSQL("INSERT INTO JALVOROLang (LangID, EN) VALUES (8, 'eight')");
-        // one pooled connection: each call must give it back for the next
-        MyProject.Forms.WinSys.server_connect = StandIn + ";Max Pool Size=1;Connect Timeout=3";
+        MyProject.Forms.WinSys.server_connect = OnePooledConnection;
         Assert.Equal(false, LibModule.isExistRecord("SELECT * FROM JALVOROLang WHERE LangID = 9"));
         Assert.Equal(true, LibModule.isExistRecord("SELECT * FROM JALVOROLang WHERE LangID = 8"));
     }
@@ -55,7 +56,7 @@ public class DatabaseTests
         form.Timer1.Enabled = false;
         form.TimerConnect.Enabled = true;
         form.setTimeConnect = 600;
-        form.server_connect = StandIn + ";Max Pool Size=1;Connect Timeout=3";
+        form.server_connect = OnePooledConnection;
 
         form.Lang = "VI";
         Assert.Equal("Xin chào", LibModule.MessageLang(1));
