@@ -205,7 +205,7 @@ namespace WinSys
         ///</summary>
         static public object isExistRecord(string sqlTemp)
         {
-            bool flag = new bool();
+            bool flag = false;
 
             SqlConnection m_Connection = new SqlConnection(global::WinSys.My.MyProject.Forms.WinSys.server_connect);
             SqlCommand mycomm = new SqlCommand(sqlTemp, m_Connection);
