@@ -807,9 +807,7 @@ namespace WinSys
         static public Int32 GetRandom(int Min, int Max)
         {
             Microsoft.VisualBasic.VBMath.Randomize();
-            int b = (int)Conversion.Int(Microsoft.VisualBasic.VBMath.Rnd() * (Max + 1 - Min)) + Min;
-
-            return b;
+            return (int)Conversion.Int(Microsoft.VisualBasic.VBMath.Rnd() * (Max + 1 - Min)) + Min;
 
         }
 
