@@ -891,8 +891,7 @@ namespace WinSys
             {
 
                 StreamReader tstFile = new StreamReader(filePath);
-                string strTemp;
-                strTemp = tstFile.ReadLine();
+                tstFile.ReadLine();
                 tstFile.Close();
 
                 flag = false;
